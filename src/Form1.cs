@@ -12,6 +12,7 @@ namespace R20
         public form()
         {
             InitializeComponent();
+            serialPort1.PortName = System.Configuration.ConfigurationManager.AppSettings["PortName"];
 
         }
 
@@ -323,8 +324,7 @@ namespace R20
 
         private void stepButton4_Click(object sender, EventArgs e)
         {
-            // stepButton4 and stepButton6 both set 5000 Hz.
-            fStep = 5000;
+            fStep = 500;
             stepButton1.ForeColor = Color.Black;
             stepButton2.ForeColor = Color.Black;
             stepButton3.ForeColor = Color.Black;
