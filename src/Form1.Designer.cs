@@ -607,8 +607,8 @@ namespace R20
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TextBox textBox1;
         private string Dialed = "";
-        private string dMhz = "";
-        private string dKhz = "";
+        private string dMhz = "7";
+        private string dKhz = "050";
         private System.Windows.Forms.Button stepButton12;
         private System.Windows.Forms.NumericUpDown HzCustomStepNunericUpDown;
         private System.Windows.Forms.Button CustomStepButton;
