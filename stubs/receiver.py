@@ -42,7 +42,7 @@ def main():
     os.symlink(os.ttyname(slave), link)
     print("receiver at", link, flush=True)
 
-    freq, mode, buffer = 0, 0, b""
+    buffer = b""
     while True:
         select.select([master], [], [])
         buffer += os.read(master, 4096)

@@ -29,7 +29,6 @@ namespace R20.Tests
             process.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             process.BeginOutputReadLine();
             WaitFor(1);
-            lines.Clear();
         }
 
         public int Count { get { lock (lines) return lines.Count; } }
