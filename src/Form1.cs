@@ -159,10 +159,11 @@ namespace R20
         /// <summary>
         /// Digits build up in Dialed. They are used only when FreqButton, ScanLoButton or
         /// ScanHIButton is clicked, and DIALtimer throws them away if none of those is clicked
-        /// first.
+        /// first. Each key restarts DIALtimer, so an entry is kept while it is being typed.
         /// </summary>
         private void Dial1Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "1";
 
@@ -170,30 +171,35 @@ namespace R20
 
         private void Dial2Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "2";
         }
 
         private void Dial3Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "3";
         }
 
         private void Dial4Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "4";
         }
 
         private void Dial5Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "5";
         }
 
         private void Dial6Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
 
             Dialed += "6";
@@ -201,35 +207,41 @@ namespace R20
 
         private void Dial7Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "7";
         }
 
         private void Dial8Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "8";
         }
 
         private void Dial9Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "9";
         }
 
         private void Dial0Button_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += "0";
         }
 
         private void DialDOTButton_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += ".";
         }
         private void dialdot_Click(object sender, EventArgs e)
         {
+            DIALtimer.Enabled = false;
             DIALtimer.Enabled = true;
             Dialed += ".";
         }

@@ -144,12 +144,17 @@ namespace R20.Tests
             Assert.Equal(new[] { "28000000 Hz" }, Sent("FreqButton"));
             Assert.Equal("28.000 000", Text("FreqButton"));
 
+            Dial("1");
+            Receiver.Pump(() => false, 3000);
+            Dial("4");
+            Receiver.Pump(() => false, 3000);
+            Assert.Equal(new[] { "14000000 Hz" }, Sent("FreqButton"));
             Dial("5");
             Receiver.Pump(() => false, 5500);
-            Assert.Equal(new[] { "28000000 Hz" }, Sent("FreqButton"));
+            Assert.Equal(new[] { "14000000 Hz" }, Sent("FreqButton"));
             Dial("9");
             Click("ESCbutton");
-            Assert.Equal(new[] { "28000000 Hz" }, Sent("FreqButton"));
+            Assert.Equal(new[] { "14000000 Hz" }, Sent("FreqButton"));
         }
 
         [Fact]
