@@ -620,5 +620,6 @@ namespace R20
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button FreqButton;
         private string[] _Freq = { "", "" };
+        private byte[] inKept = new byte[0];
     }
 }

@@ -517,21 +517,33 @@ namespace R20
         }
         /// <summary>
         /// Runs on the UI thread through Invoke from serialPort1_DataReceived, so it can change
-        /// controls directly. It drains whatever bytes are waiting into a fixed 100-byte buffer and
-        /// then parses it as one reply.
+        /// controls directly. It reads the bytes waiting, after those kept from the last call, into
+        /// a buffer with 100 zero bytes to spare, and parses it as one reply once the last reply
+        /// in it has its closing 0xfd.
         /// </summary>
         private void DoUpdate(object s, EventArgs e)
         {
-            int i = 0;
-            byte[] inBytes = new byte[100];
+            int i = inKept.Length;
+            byte[] inBytes = new byte[i + serialPort1.BytesToRead + 100];
+            inKept.CopyTo(inBytes, 0);
 
             // Receive responce
             //
-            while (serialPort1.BytesToRead > 0)
+            while (serialPort1.BytesToRead > 0 && i < inBytes.Length - 100)
             {
                 inBytes[i] = (byte)serialPort1.ReadByte();
                 i++;
             }
+
+            // A reply whose 0xfd has not arrived yet is kept and read again with the rest of it.
+            //
+            inKept = new byte[i];
+            Array.Copy(inBytes, inKept, i);
+            if (Array.LastIndexOf(inBytes, (byte)0xfe) > Array.LastIndexOf(inBytes, (byte)0xfd))
+            {
+                return;
+            }
+            inKept = new byte[0];
 
             // Parse response
             //

@@ -249,6 +249,14 @@ namespace R20.Tests
             Assert.Equal(Color.Black, Get<Button>("LSBbutton").ForeColor);
             Assert.Equal("", Text("textBox1"));
 
+            Port.DiscardInBuffer();
+            var tenReports = new List<byte>();
+            for (int k = 0; k < 10; k++)
+                tenReports.AddRange(new byte[] { 0xfe, 0xfe, 0x6c, 0xe0, 0x05, 0x00, (byte)(k * 0x10), 0x00, 0x21, 0x00, 0xfd });
+            Port.Write(tenReports.ToArray(), 0, tenReports.Count);
+            Report(110);
+            Assert.Equal("21.009 000", Text("FreqButton"));
+
             MethodInfo parse = typeof(form).GetMethod("ParseResponce", Private);
             byte[] setFrequency = { 0xfe, 0xfe, 0x0e, 0x6c, 0x05, 0x00, 0x05, 0x05, 0x07, 0x00, 0xfd };
             Assert.Equal(new[] { "F", "0007050500", "" }, parse.Invoke(form, new object[] { setFrequency }));
