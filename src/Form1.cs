@@ -537,10 +537,10 @@ namespace R20
 
             // A reply whose 0xfd has not arrived yet is kept and read again with the rest of it.
             //
-            inKept = new byte[i];
-            Array.Copy(inBytes, inKept, i);
             if (Array.LastIndexOf(inBytes, (byte)0xfe) > Array.LastIndexOf(inBytes, (byte)0xfd))
             {
+                inKept = new byte[i];
+                Array.Copy(inBytes, inKept, i);
                 return;
             }
             inKept = new byte[0];
