@@ -560,7 +560,7 @@ namespace R20
                     // strBuf[1] holds the hex digits of the five frequency bytes, highest byte
                     // first. It is parsed as a decimal number, so the parse succeeds only when
                     // every digit is 0 to 9.
-                    f = (Int64)long.Parse(strBuf[1], NumberStyles.Integer);
+                    f = long.Parse(strBuf[1], NumberStyles.Integer);
                     ShowFreq(f);
                     // Freq follows the receiver's report, so pad steps and custom steps continue
                     // from the frequency the receiver actually shows.
@@ -745,14 +745,13 @@ namespace R20
             string s;
             long n;
 
-            n = newfreq % (Int64)(1000);
+            n = newfreq % 1000;
             s = n.ToString().PadLeft(3, '0');
-            newfreq = newfreq / (Int64)(1000);
-            n = newfreq % (Int64)(1000);
+            newfreq = newfreq / 1000;
+            n = newfreq % 1000;
             s = n.ToString().PadLeft(3, '0') + " " + s;
-            newfreq = newfreq / (Int64)(1000);
-            n = newfreq;
-            s = n.ToString() + "." + s;
+            newfreq = newfreq / 1000;
+            s = newfreq.ToString() + "." + s;
             FreqButton.Text = s;
         }
 
@@ -953,14 +952,13 @@ namespace R20
             // This is the same formatting as ShowFreq, written out again here for the button text.
             string s;
             long l;
-            l = n % (Int64)(1000);
+            l = n % 1000;
             s = l.ToString().PadLeft(3, '0');
-            n = n / (Int64)(1000);
-            l = n % (Int64)(1000);
+            n = n / 1000;
+            l = n % 1000;
             string s2 = l.ToString().PadLeft(3, '0');
-            n = n / (Int64)(1000);
-            l = n;
-            string s3 = l.ToString() + ".";
+            n = n / 1000;
+            string s3 = n.ToString() + ".";
 
             ScanHIButton.Text = s3 + s2 + " " + s;
         
@@ -1035,14 +1033,13 @@ namespace R20
         
             string s;
             long l;
-            l = n % (Int64)(1000);
+            l = n % 1000;
             s = l.ToString().PadLeft(3, '0');
-            n = n / (Int64)(1000);
-            l = n % (Int64)(1000);
+            n = n / 1000;
+            l = n % 1000;
             string s2 = l.ToString().PadLeft(3, '0');
-            n = n / (Int64)(1000);
-            l = n;
-            string s3 = l.ToString() + ".";
+            n = n / 1000;
+            string s3 = n.ToString() + ".";
 
             ScanLoButton.Text = s3 + s2 + " " + s;
         
